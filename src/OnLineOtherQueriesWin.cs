@@ -7,7 +7,6 @@ namespace QueryFlow
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using NLog;

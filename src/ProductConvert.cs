@@ -13,6 +13,7 @@ using PosCommons;
 using PosCommons.OperateIniFile;
 using NLog;
 using PosCommons.CommonMethod;
+using UserModel = PosCommons.Model.UserModel;
 using QueryFlow.BLL;
 using System.Runtime.InteropServices;
 using System.IO.Ports;

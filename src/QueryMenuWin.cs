@@ -8,6 +8,7 @@ using PosCommons.Moudule;
 using PosCommons.Database;
 using PosCommons.Model;
 using PosCommons.UI;
+using UserModel = PosCommons.Model.UserModel;
 
 namespace QueryFlow
 {

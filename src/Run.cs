@@ -1,16 +1,12 @@
 using System.Windows.Forms;
 
-using PosCommons.Interface;
 using PosCommons.Model;
 using PosCommons.Moudule;
-using PosCommons.UIUtils;
-using PosCommons.Utils;
 
 using QueryFlow;
 using QueryFlow.BLL;
 using QueryFlow.Model;
 
-using DevExpress.XtraEditors.Repository;
 
 
 namespace QueryFlow {

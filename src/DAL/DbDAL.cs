@@ -4,9 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using PosCommons.Model;
-using PosCommons.DAL;
 using PosCommons.Database;
-using PosCommons.Utils;
 using QueryFlow.Model;
 
 namespace QueryFlow.DAL

@@ -1,0 +1,102 @@
+// Stand-in for PosCommons' scale helpers. PosScaleHelper sends tare, clear and zero to the
+// pos_ad_dll device stand-in. JYScaleHelper talks to the JY serial scale: Mono's SerialPort can't
+// open a pty, so it reads the scale's lines from the port path in pos.ini ([Config] ScalePort) as
+// a plain file, hands each to SerialDataReceivedEventHandler on the UI thread, and writes its
+// commands back to that path.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Ports;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+
+namespace PosCommons
+{
+    public class PosScaleHelper
+    {
+        [DllImport("pos_ad_dll.dll")] private static extern int tare_stdcall();
+        [DllImport("pos_ad_dll.dll")] private static extern int clear_tare_stdcall();
+        [DllImport("pos_ad_dll.dll")] private static extern int zero_stdcall();
+
+        public static void TareScale(ref string retStr) { retStr = tare_stdcall() == 0 ? "" : "去皮失败"; }
+        public static void ClearScale(ref string retStr) { retStr = clear_tare_stdcall() == 0 ? "" : "清皮失败"; }
+        public static void ZeroScale(ref string retStr) { retStr = zero_stdcall() == 0 ? "" : "清零失败"; }
+    }
+
+    /// <summary>The scale's port: the lines received and not yet read.</summary>
+    public class ScalePort
+    {
+        private readonly Queue<string> lines = new Queue<string>();
+        public string PortName { get; set; }
+
+        public string ReadLine()
+        {
+            lock (lines) return lines.Count > 0 ? lines.Dequeue() : "";
+        }
+
+        internal void Received(string line)
+        {
+            lock (lines) lines.Enqueue(line);
+        }
+    }
+
+    public class JYScaleHelper
+    {
+        private volatile bool open;
+        public ScalePort sp;
+        public SerialDataReceivedEventHandler SerialDataReceivedEventHandler;
+
+        public void InitSerialPort()
+        {
+            sp = new ScalePort { PortName = OperateIniFile.OperateIniFile.ReadIniData("Config", "ScalePort", "", ".\\pos.ini") };
+        }
+
+        /// <summary>Starts reading the port; each line read is handed to the handler.</summary>
+        public void Open()
+        {
+            FileStream stream = new FileStream(sp.PortName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            SynchronizationContext ui = SynchronizationContext.Current;
+            open = true;
+            Thread reader = new Thread(() =>
+            {
+                StringBuilder line = new StringBuilder();
+                byte[] buffer = new byte[256];
+                using (stream)
+                {
+                    while (open)
+                    {
+                        int n = stream.Read(buffer, 0, buffer.Length);
+                        if (n <= 0) { Thread.Sleep(50); continue; }
+                        foreach (char c in Encoding.ASCII.GetString(buffer, 0, n))
+                        {
+                            if (c != '\n') { line.Append(c); continue; }
+                            sp.Received(line.ToString().TrimEnd('\r'));
+                            line.Clear();
+                            SendOrPostCallback raise = delegate { if (open) SerialDataReceivedEventHandler?.Invoke(sp, null); };
+                            if (ui != null) ui.Post(raise, null); else raise(null);
+                        }
+                    }
+                }
+            }) { IsBackground = true };
+            reader.Start();
+        }
+
+        public void Close() { open = false; }
+
+        public void TareScale(ref string retStr) { retStr = Send("T"); }
+        public void ClearScale(ref string retStr) { retStr = Send("C"); }
+        public void ZeroScale(ref string retStr) { retStr = Send("Z"); }
+
+        private string Send(string command)
+        {
+            using (FileStream stream = new FileStream(sp.PortName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+            {
+                if (stream.CanSeek) stream.Seek(0, SeekOrigin.End);
+                byte[] bytes = Encoding.ASCII.GetBytes(command + "\r\n");
+                stream.Write(bytes, 0, bytes.Length);
+            }
+            return "";
+        }
+    }
+}
