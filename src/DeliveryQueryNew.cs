@@ -1,10 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using DevExpress.XtraGrid;
-using PosCommons.CommonMethod;
-using PosCommons.Database;
 using QueryFlow.Model;
 
 namespace QueryFlow
@@ -17,7 +14,6 @@ namespace QueryFlow
     {
         public GridControl HeaderList;
         public GridControl ItemList;
-        private DataBase dataBase = new DataBase();
 
         public DeliveryQueryNew() : base(null, "配 送 单 查 询")
         {
@@ -41,9 +37,7 @@ namespace QueryFlow
                 + " FROM STOCK_DOC D LEFT JOIN PRODUCT_STORE F ON F.PRODUCT_STORE_ID = D.PRODUCT_STORE_ID_FROM"
                 + " LEFT JOIN PRODUCT_STORE T ON T.PRODUCT_STORE_ID = D.PRODUCT_STORE_ID_TO"
                 + " WHERE D.MOVEMENT_TYPE_ID = 'PS' AND D.PRODUCT_STORE_ID_TO = @STORE_ID AND D.DOC_DATE BETWEEN @START AND @END ORDER BY D.DOC_DATE, D.DOC_ID";
-            HeaderList.DataSource = dataBase.GetDataSql<HeaderModel>(sql, new SqlParameter[] {
-                new SqlParameter("@STORE_ID", SystemCommon.getStringSystemParam("PRODUCT_STORE_ID")),
-                new SqlParameter("@START", StartDate), new SqlParameter("@END", EndDate) });
+            HeaderList.DataSource = dataBase.GetDataSql<HeaderModel>(sql, Range());
             ItemList.DataSource = new List<ItemModel>();
         }
 

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using PosCommons.CommonMethod;
-using PosCommons.Database;
 using PosCommons.Model.CheckoutModel;
 using PosCommons.Moudule;
 
@@ -22,7 +19,6 @@ namespace QueryFlow
     /// </summary>
     public class OtherQueriesWin : QueryWin
     {
-        private static string storeId = SystemCommon.getStringSystemParam("PRODUCT_STORE_ID");
         private const string PaymentFilter = " FROM ORDER_PAYMENT OP JOIN SALES_ORDER SO ON SO.ORDER_ID = OP.ORDER_ID"
             + " JOIN PAYMENT_METHOD_TYPE PMT ON PMT.PAYMENT_METHOD_TYPE_ID = OP.PAYMENT_METHOD_TYPE_ID"
             + " WHERE SO.PRODUCT_STORE_ID = @STORE_ID AND SO.ORDER_DATE BETWEEN @START AND @END";
@@ -33,7 +29,6 @@ namespace QueryFlow
         public ComboBox comboBox2 = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Bounds = new Rectangle(85, 350, 200, 30) };
         public Label lblSummary = new Label { Bounds = new Rectangle(300, 350, 490, 30), TextAlign = ContentAlignment.MiddleRight };
         private GridColumn numberOfCopies, totalMoney, payNote;
-        private DataBase dataBase = new DataBase();
 
         public OtherQueriesWin(BaseMainForm frm, string type)
             : base(frm, type == "ProductSalesQuery" ? "商 品 销 售 查 询【本地】" : "支 付 方 式 查 询【本地】")
@@ -60,12 +55,6 @@ namespace QueryFlow
                 comboBox2.SelectedValueChanged += delegate { Query(Filter); };
             }
             setTag(this);
-        }
-
-        private SqlParameter[] Range(params SqlParameter[] more)
-        {
-            return new SqlParameter[] { new SqlParameter("@STORE_ID", storeId), new SqlParameter("@START", StartDate), new SqlParameter("@END", EndDate) }
-                .Concat(more).ToArray();
         }
 
         protected override void LoadData()

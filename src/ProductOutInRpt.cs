@@ -1,11 +1,8 @@
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using DevExpress.XtraGrid;
-using PosCommons.Database;
 using PosCommons.Moudule;
 using QueryFlow.Model;
-using UserModel = PosCommons.Model.UserModel;
 
 namespace QueryFlow
 {
@@ -34,9 +31,7 @@ namespace QueryFlow
                 + " FROM STOCK_DOC D JOIN STOCK_DOC_ITEM I ON I.DOC_ID = D.DOC_ID LEFT JOIN PRODUCT P ON P.PRODUCT_ID = I.PRODUCT_ID"
                 + " WHERE (D.PRODUCT_STORE_ID_FROM = @STORE_ID OR D.PRODUCT_STORE_ID_TO = @STORE_ID) AND D.POSTING_DATE BETWEEN @START AND @END"
                 + " GROUP BY I.PRODUCT_ID, P.PRODUCT_NAME, P.PRODUCT_UNIT ORDER BY I.PRODUCT_ID";
-            ReportList.DataSource = new DataBase().GetDataSql<ProductOutInModel>(sql, new SqlParameter[] {
-                new SqlParameter("@STORE_ID", UserModel.UserLoginModel.PRODUCT_STORE_ID),
-                new SqlParameter("@START", StartDate), new SqlParameter("@END", EndDate) });
+            ReportList.DataSource = dataBase.GetDataSql<ProductOutInModel>(sql, Range());
         }
     }
 }

@@ -1,11 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using DevExpress.Data;
 using DevExpress.XtraGrid;
-using PosCommons.CommonMethod;
-using PosCommons.Database;
 using PosCommons.Model.CheckoutModel;
 using PosCommons.Moudule;
 using QueryFlow.Model;
@@ -18,10 +15,8 @@ namespace QueryFlow
     /// </summary>
     public class QuerySalesFlowWin : QueryWin
     {
-        protected static string storeId = SystemCommon.getStringSystemParam("PRODUCT_STORE_ID");
         public GridControl OrderList;
         public GridControl ItemList;
-        private DataBase dataBase = new DataBase();
 
         public QuerySalesFlowWin(BaseMainForm frm) : this(frm, "销 售 流 水 查 询【本地】") { }
 
@@ -55,8 +50,7 @@ namespace QueryFlow
         {
             string sql = "SELECT ORDER_ID, ORDER_DATE, GRAND_TOTAL, STATUS FROM SALES_ORDER"
                 + " WHERE PRODUCT_STORE_ID = @STORE_ID AND ORDER_DATE BETWEEN @START AND @END ORDER BY ORDER_DATE, ORDER_ID";
-            return dataBase.GetDataSql<SalesOrderModel>(sql, new SqlParameter[] {
-                new SqlParameter("@STORE_ID", storeId), new SqlParameter("@START", StartDate), new SqlParameter("@END", EndDate) });
+            return dataBase.GetDataSql<SalesOrderModel>(sql, Range());
         }
 
         /// <summary>The items of one order.</summary>

@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using NLog;
+using PosCommons.CommonMethod;
+using PosCommons.Database;
 using PosCommons.Moudule;
 using PosCommons.UI;
 
@@ -17,14 +21,17 @@ namespace QueryFlow
     /// clock, 开始日期/结束日期 pickers starting on today, 刷新 with the date check, 返回 that shows
     /// FormBase again, and setTag/setControls resizing from the 800x600 design. A screen adds its
     /// grids, calls setTag(this) at the end of its constructor and loads its rows in LoadData.
+    /// The store is read once, as OnLineOtherQueriesWin reads it.
     /// </summary>
     public class QueryWin : Form
     {
+        protected static string storeId = SystemCommon.getStringSystemParam("PRODUCT_STORE_ID");
+        protected DataBase dataBase = new DataBase();
         public BaseMainForm FormBase;
         public DateTimePicker dateTimePicker1 = new DateTimePicker { Value = DateTime.Today };
         public DateTimePicker dateTimePicker2 = new DateTimePicker { Value = DateTime.Today };
         public Label Title = new Label();
-        public SoundButton Refresh = new SoundButton();
+        public new SoundButton Refresh = new SoundButton();
         public SoundButton BackHome = new SoundButton();
         protected Logger logger = LogManager.GetCurrentClassLogger();
         private float x, y;
@@ -93,6 +100,13 @@ namespace QueryFlow
         /// <summary>The range of the pickers: from 00:00:00 of the start day to 23:59:59 of the end day.</summary>
         protected DateTime StartDate { get { return dateTimePicker1.Value.Date; } }
         protected DateTime EndDate { get { return dateTimePicker2.Value.Date.AddDays(1).AddSeconds(-1); } }
+
+        /// <summary>The store and the range as @STORE_ID, @START and @END, then the more given.</summary>
+        protected SqlParameter[] Range(params SqlParameter[] more)
+        {
+            return new SqlParameter[] { new SqlParameter("@STORE_ID", storeId), new SqlParameter("@START", StartDate), new SqlParameter("@END", EndDate) }
+                .Concat(more).ToArray();
+        }
 
         /// <summary>Loads the screen's rows for the picked range.</summary>
         protected virtual void LoadData() { }

@@ -77,6 +77,18 @@ namespace QueryFlow.Tests
         }
 
         [Fact]
+        public void OnlinePaymentQueryWarnsWhenTheStoreHasNoPaymentMethods()
+        {
+            Exec("DELETE FROM PRODUCT_STORE_PAYMENT_SETTING");
+            string message = null;
+            OnLineOtherQueriesWin form = null;
+            WhileModal<NewMessageDialog>(() => form = OpenPaymentQuery(), dialog => message = dialog.message.Text);
+            Assert.Equal("获取支付款项失败！", message);
+            Assert.Empty(form.checkoutItems);
+            form.Close();
+        }
+
+        [Fact]
         public void PrintingPaperTypeOneWritesTheSummaryReceipt()
         {
             isPrintParameter.printPaperType = "1";

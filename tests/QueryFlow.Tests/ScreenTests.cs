@@ -79,6 +79,25 @@ namespace QueryFlow.Tests
         }
 
         [Fact]
+        public void AFailingQueryShowsATipThatClosesItself()
+        {
+            Exec("ALTER TABLE SALES_ORDER RENAME TO SALES_ORDER_GONE");
+            try
+            {
+                QuerySalesFlowWin form = new QuerySalesFlowWin(new BaseMainForm());
+                form.Show();
+                Assert.Equal("查询失败，请稍后再试！", TipsDialog.dialog.message.Text);
+                Assert.Null(form.OrderList.DataSource);
+                Assert.True(Until(() => TipsDialog.dialog.IsDisposed, 5000));
+                form.Close();
+            }
+            finally
+            {
+                Exec("ALTER TABLE SALES_ORDER_GONE RENAME TO SALES_ORDER");
+            }
+        }
+
+        [Fact]
         public void PaymentMethodQuerySumsEachMethodFiltersAndListsTheClickedMethodPayments()
         {
             OtherQueriesWin form = new OtherQueriesWin(new BaseMainForm(), "QueryByPaymentMethod");
