@@ -57,14 +57,14 @@ namespace QueryFlow
             dateTimePicker2.SetBounds(325, 60, 150, 30);
             Label label1 = new Label { Text = "开始日期", Bounds = new Rectangle(10, 60, 75, 30), TextAlign = ContentAlignment.MiddleCenter };
             Label label2 = new Label { Text = "结束日期", Bounds = new Rectangle(250, 60, 75, 30), TextAlign = ContentAlignment.MiddleCenter };
-            Button(Refresh, "刷  新", new Rectangle(490, 55, 120, 40)).Click += Refresh_Click;
-            Button(BackHome, "返  回", new Rectangle(670, 55, 120, 40)).Click += BackHome_Click;
+            StyleButton(Refresh, "刷  新", new Rectangle(490, 55, 120, 40)).Click += Refresh_Click;
+            StyleButton(BackHome, "返  回", new Rectangle(670, 55, 120, 40)).Click += BackHome_Click;
             Controls.AddRange(new Control[] { Title, time1, label1, dateTimePicker1, label2, dateTimePicker2, Refresh, BackHome });
             x = Width;
             y = Height;
         }
 
-        protected static SoundButton Button(SoundButton button, string text, Rectangle bounds)
+        protected static SoundButton StyleButton(SoundButton button, string text, Rectangle bounds)
         {
             button.Text = text;
             button.Bounds = bounds;
@@ -74,7 +74,7 @@ namespace QueryFlow
             return button;
         }
 
-        /// <summary>A grid at bounds showing the columns, each given as field, caption and width.</summary>
+        /// <summary>A grid at bounds showing the columns in the order given.</summary>
         protected GridControl Grid(Rectangle bounds, params GridColumn[] columns)
         {
             GridControl grid = new GridControl { Bounds = bounds };
