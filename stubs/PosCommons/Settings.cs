@@ -3,7 +3,6 @@
 // (section [Print]), UserLoginModel the logged-in store and party.
 using System;
 using System.IO;
-using PosCommons.OperateIniFile;
 
 namespace PosCommons.OperateIniFile
 {
