@@ -43,7 +43,9 @@ namespace PosCommons
 
     public class JYScaleHelper
     {
-        private volatile bool open;
+        /// <summary>Each port that has a reader, with the helper open on it now (null while none is).</summary>
+        private static readonly Dictionary<string, JYScaleHelper> openOn = new Dictionary<string, JYScaleHelper>();
+        private SynchronizationContext ui;
         public ScalePort sp;
         public SerialDataReceivedEventHandler SerialDataReceivedEventHandler;
 
@@ -52,37 +54,71 @@ namespace PosCommons
             sp = new ScalePort { PortName = OperateIniFile.OperateIniFile.ReadIniData("Config", "ScalePort", "", ".\\pos.ini") };
         }
 
-        /// <summary>Starts reading the port; each line read is handed to the handler.</summary>
+        private bool IsOpen
+        {
+            get { lock (openOn) return openOn.TryGetValue(sp.PortName, out JYScaleHelper helper) && helper == this; }
+        }
+
+        /// <summary>Hands each line read from the port to this helper's handler, until Close.</summary>
         public void Open()
         {
-            FileStream stream = new FileStream(sp.PortName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            SynchronizationContext ui = SynchronizationContext.Current;
-            open = true;
-            Thread reader = new Thread(() =>
+            ui = SynchronizationContext.Current;
+            lock (openOn)
+            {
+                if (!openOn.ContainsKey(sp.PortName)) StartReader(sp.PortName);
+                openOn[sp.PortName] = this;
+            }
+        }
+
+        /// <summary>
+        /// The port's one reader for the process: it hands each line to the helper open on the port
+        /// then, and ends quietly when a read fails (the port gone), so the next Open starts another.
+        /// </summary>
+        private static void StartReader(string port)
+        {
+            FileStream stream = new FileStream(port, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            new Thread(() =>
             {
                 StringBuilder line = new StringBuilder();
                 byte[] buffer = new byte[256];
-                using (stream)
+                try
                 {
-                    while (open)
+                    using (stream)
                     {
-                        int n = stream.Read(buffer, 0, buffer.Length);
-                        if (n <= 0) { Thread.Sleep(50); continue; }
-                        foreach (char c in Encoding.ASCII.GetString(buffer, 0, n))
+                        while (true)
                         {
-                            if (c != '\n') { line.Append(c); continue; }
-                            sp.Received(line.ToString().TrimEnd('\r'));
-                            line.Clear();
-                            SendOrPostCallback raise = delegate { if (open) SerialDataReceivedEventHandler?.Invoke(sp, null); };
-                            if (ui != null) ui.Post(raise, null); else raise(null);
+                            int n = stream.Read(buffer, 0, buffer.Length);
+                            if (n <= 0) { Thread.Sleep(50); continue; }
+                            foreach (char c in Encoding.ASCII.GetString(buffer, 0, n))
+                            {
+                                if (c != '\n') { line.Append(c); continue; }
+                                JYScaleHelper helper;
+                                lock (openOn) openOn.TryGetValue(port, out helper);
+                                helper?.Received(line.ToString().TrimEnd('\r'));
+                                line.Clear();
+                            }
                         }
                     }
                 }
-            }) { IsBackground = true };
-            reader.Start();
+                catch (IOException)
+                {
+                    lock (openOn) openOn.Remove(port);
+                }
+            }) { IsBackground = true }.Start();
         }
 
-        public void Close() { open = false; }
+        private void Received(string line)
+        {
+            sp.Received(line);
+            SendOrPostCallback raise = delegate { if (IsOpen) SerialDataReceivedEventHandler?.Invoke(sp, null); };
+            if (ui != null) ui.Post(raise, null); else raise(null);
+        }
+
+        /// <summary>After Close, this helper takes no more of the port's lines.</summary>
+        public void Close()
+        {
+            lock (openOn) if (IsOpen) openOn[sp.PortName] = null;
+        }
 
         public void TareScale(ref string retStr) { retStr = Send("T"); }
         public void ClearScale(ref string retStr) { retStr = Send("C"); }

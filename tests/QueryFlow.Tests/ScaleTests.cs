@@ -1,6 +1,8 @@
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PosCommons.Moudule;
@@ -82,37 +84,53 @@ namespace QueryFlow.Tests
         [Fact]
         public void JYScaleLinesGiveWeightTareLampsAndAmountAndTareIsSentToIt()
         {
-            string port = Path.GetFullPath("jy.port");
-            File.WriteAllText(port, "");
+            // The scale stands at the other end of a pty pair, as in the README.
+            string port = Path.GetFullPath("jyA"), scale = Path.GetFullPath("jyB");
+            Process socat = Process.Start("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + scale);
+            Assert.True(Until(() => File.Exists(port) && File.Exists(scale)));
             WriteIni("JY", port);
+            void Weigh(string line)
+            {
+                using (FileStream stream = new FileStream(scale, FileMode.Open, FileAccess.Write)) stream.Write(Encoding.ASCII.GetBytes(line + "\r\n"), 0, line.Length + 2);
+            }
             try
             {
                 Open();
                 Press("btn_1");
-                File.AppendAllText(port, "ST,  1.234,  0.000\r\n");
+                Weigh("ST,  1.234,  0.000");
                 Assert.True(Until(() => Text("lblAmount") == "15.40"));
                 Assert.Equal("1.234 1.234 0.000 12.50", Text("lblProductWeight") + " " + Text("lblCurrentWeight") + " " + Text("lblTaraW") + " " + Text("lblPrice"));
                 Assert.Equal(new[] { Color.Red, Color.White }, new[] { "clblStable", "clblTara" }.Select(Lamp));
 
-                File.AppendAllText(port, "US,-  1.20,  0.500\r\n");
+                Weigh("US,-  1.20,  0.500");
                 Assert.True(Until(() => Text("lblProductWeight") == "-1.20"));
                 Assert.Equal("-1.200 0.500 -15.00", Text("lblCurrentWeight") + " " + Text("lblTaraW") + " " + Text("lblAmount"));
                 Assert.Equal(new[] { Color.White, Color.Red }, new[] { "clblStable", "clblTara" }.Select(Lamp));
 
-                File.AppendAllText(port, "ST,     UF,  0.000\r\n");
+                Weigh("ST,     UF,  0.000");
                 Assert.True(Until(() => Text("lblProductWeight") == "UF"));
                 Assert.Equal("UF 0.00", Text("lblCurrentWeight") + " " + Text("lblAmount"));
 
-                File.AppendAllText(port, "ST,1\r\n");
+                Weigh("ST,1");
                 Until(() => false, 300);
                 Assert.Equal("UF UF 0.000 0.00", Text("lblProductWeight") + " " + Text("lblCurrentWeight") + " " + Text("lblTaraW") + " " + Text("lblAmount"));
 
                 Press("btnTare");
-                Assert.EndsWith("T\r\n", File.ReadAllText(port));
+                byte[] sent = new byte[3];
+                using (FileStream stream = new FileStream(scale, FileMode.Open, FileAccess.Read)) stream.Read(sent, 0, 3);
+                Assert.Equal("T\r\n", Encoding.ASCII.GetString(sent));
+                Close();
+
+                // Reopened, the screen gets the scale's first line.
+                Open();
+                Press("btn_1");
+                Weigh("ST,  3.000,  0.000");
+                Assert.True(Until(() => Text("lblProductWeight") == "3.000"));
                 Close();
             }
             finally
             {
+                socat.Kill();
                 WriteIni("", "scale.port");
             }
         }
