@@ -97,10 +97,9 @@ namespace QueryFlow
         private Label label6;
         public List<PaymentTerm> paymentTermList = new List<PaymentTerm>();
         /// <summary>
-        /// Like storeId, this is read once at the first use of the class. A later login keeps the
-        /// first value, or "" when PARTY_ID was null at that time.
+        /// The logged-in party when this form is made, or "" when PARTY_ID is null.
         /// </summary>
-        private static string partyId = UserLoginModel.PARTY_ID == null ? "" : UserLoginModel.PARTY_ID;
+        private string partyId = UserLoginModel.PARTY_ID == null ? "" : UserLoginModel.PARTY_ID;
         private float x;
         private float y;
         private Logger logger = LogManager.GetCurrentClassLogger();
@@ -1081,9 +1080,10 @@ namespace QueryFlow
                 {
                     List<ProductStore> cs = new List<ProductStore>();
                     ReturnBaseModel result = DbBLL.getProductStore(storeId, ref cs);
-                    if (result.flag == "F")
+                    if (result.flag == "F" || cs.Count == 0)
                     {
                         NewMessageDialog.showDialog("提示信息", NewMessageDialog.MessageDialogStyle.Warning, "门店名称获取失败！");
+                        return;
                     }
                     string storeName = cs[0].storeName;
                     // The receipt shows the dates only. The time range used for the query is
@@ -1096,9 +1096,9 @@ namespace QueryFlow
                     {
                         // Both totals are summed from the bound rows. For example, rows with
                         // totalMoney 30.00 and 20.50 give tatolAmount 50.50, and payNote is summed
-                        // the same way after conversion to decimal.
+                        // the same way after conversion to decimal, an empty one as 0.
                         tatolAmount += Convert.ToDecimal(item.totalMoney);
-                        tolmoney += Convert.ToDecimal(item.payNote);
+                        tolmoney += String.IsNullOrEmpty(item.payNote) ? 0 : Convert.ToDecimal(item.payNote);
                     }
                     // An unset paper type falls back to "1". Types "1" and "3" both print through
                     // OnLinePaymentPrint.
@@ -1254,6 +1254,9 @@ namespace QueryFlow
                 {
                     this.CheckoutList.DataSource = null;
                     this.gridView4.RefreshData();
+                    label7.Text = this.gridColumn38.SummaryText;
+                    label8.Text = this.gridColumn47.SummaryText;
+                    label9.Text = this.gridColumn39.SummaryText;
                     return;
                 }
             }
@@ -1335,8 +1338,8 @@ namespace QueryFlow
                 }
                 else
                 {
-                    this.CheckoutList.DataSource = null;
-                    this.gridView4.RefreshData();
+                    this.paymentOrderDetails.DataSource = null;
+                    this.gridView3.RefreshData();
                     return;
                 }
             }

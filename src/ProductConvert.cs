@@ -448,8 +448,13 @@ namespace QueryFlow
 
         private void ProductConvert_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Stopping the timer stops polling after the form has closed.
+            // Stopping the timer stops polling after the form has closed, and the serial scale is
+            // closed however the form closes.
             timer_weight.Stop();
+            if (jyHelper != null)
+            {
+                jyHelper.Close();
+            }
         }
 
         /// <summary>
@@ -472,81 +477,93 @@ namespace QueryFlow
                         try
                         {
                             string recData = jyHelper.sp.ReadLine();
-                            if (!string.IsNullOrEmpty(recData))
+                            // The port raises this handler on its own thread, so the line is shown
+                            // on the form's thread.
+                            this.BeginInvoke((MethodInvoker)delegate
                             {
-                                // Fixed columns in each line: characters 0–1 are the status ("ST"
-                                // means stable), 3–9 the weight and 11–17 the tare. A line shorter
-                                // than 18 characters makes Substring throw, and that line is only
-                                // logged.
-                                string stable = recData.Substring(0, 2);
-                                string tare = recData.Substring(11, 7).Trim();
-                                string weight = recData.Substring(3, 7).Trim();
-                                // The scale can pad between the sign and the digits. This joins
-                                // them, so "-  1.20" becomes "-1.20" and Convert.ToDecimal can
-                                // parse it.
-                                if (!string.IsNullOrEmpty(weight) && weight.Substring(0, 1).Equals("-"))
+                                try
                                 {
-                                    weight = weight.Substring(0, 1) + weight.Substring(1).Trim();
-                                }
-                                if (!string.IsNullOrEmpty(stable) && stable.Equals("ST"))
-                                {
-                                    clblStable.bColor = Color.Red;
-                                }
-                                else
-                                {
-                                    clblStable.bColor = Color.White;
-                                }
-                                // The tare lamp is red whenever the tare is above zero. The tare
-                                // text must be numeric or the line is dropped.
-                                if (!string.IsNullOrEmpty(tare) && Convert.ToDecimal(tare) > 0)
-                                {
-                                    clblTara.bColor = Color.Red;
-                                }
-                                else
-                                {
-                                    clblTara.bColor = Color.White;
-                                }
-
-                                decimal price = 0;
-                                bool bPrice = pModel != null && decimal.TryParse(pModel.CONSTANT_VALUE, out price);
-                                // "UF" and "OF" are shown as they are, with amount 0.00, because
-                                // they cannot be parsed as numbers.
-                                if (!string.IsNullOrEmpty(weight) && (weight.Equals("UF") || weight.Equals("OF")))
-                                {
-                                    lblCurrentWeight.Text = weight;
-                                    lblProductWeight.Text = weight;
-                                    lblAmount.Text = "0.00";
-                                }
-                                else
-                                {
-                                    lblProductWeight.Text = weight;
-                                    // The current weight uses "N3", which inserts group separators
-                                    // for 1000 and above. The product weight keeps the raw text
-                                    // from the scale.
-                                    lblCurrentWeight.Text = Convert.ToDecimal(weight).ToString("N3");
-                                    if (bPrice)
+                                    if (!string.IsNullOrEmpty(recData))
                                     {
-                                        lblPrice.Text = price.ToString("F2");
-                                        // Same rule as the polled path: round half to even to one
-                                        // decimal, then show two decimals, so 8.00 × 0.512 = 4.096
-                                        // gives "4.10".
-                                        lblAmount.Text = Math.Round((price * Convert.ToDecimal(weight)), 1).ToString("F2");
-                                    }
-                                    else
-                                    {
-                                        lblPrice.Text = "0.00";
-                                        lblAmount.Text = "0.00";
+                                        // Fixed columns in each line: characters 0–1 are the status ("ST"
+                                        // means stable), 3–9 the weight and 11–17 the tare. A line shorter
+                                        // than 18 characters makes Substring throw, and that line is only
+                                        // logged.
+                                        string stable = recData.Substring(0, 2);
+                                        string tare = recData.Substring(11, 7).Trim();
+                                        string weight = recData.Substring(3, 7).Trim();
+                                        // The scale can pad between the sign and the digits. This joins
+                                        // them, so "-  1.20" becomes "-1.20" and Convert.ToDecimal can
+                                        // parse it.
+                                        if (!string.IsNullOrEmpty(weight) && weight.Substring(0, 1).Equals("-"))
+                                        {
+                                            weight = weight.Substring(0, 1) + weight.Substring(1).Trim();
+                                        }
+                                        if (!string.IsNullOrEmpty(stable) && stable.Equals("ST"))
+                                        {
+                                            clblStable.bColor = Color.Red;
+                                        }
+                                        else
+                                        {
+                                            clblStable.bColor = Color.White;
+                                        }
+                                        // The tare lamp is red whenever the tare is above zero. The tare
+                                        // text must be numeric or the line is dropped.
+                                        if (!string.IsNullOrEmpty(tare) && Convert.ToDecimal(tare) > 0)
+                                        {
+                                            clblTara.bColor = Color.Red;
+                                        }
+                                        else
+                                        {
+                                            clblTara.bColor = Color.White;
+                                        }
+
+                                        decimal price = 0;
+                                        bool bPrice = pModel != null && decimal.TryParse(pModel.CONSTANT_VALUE, out price);
+                                        // "UF" and "OF" are shown as they are, with amount 0.00, because
+                                        // they cannot be parsed as numbers.
+                                        if (!string.IsNullOrEmpty(weight) && (weight.Equals("UF") || weight.Equals("OF")))
+                                        {
+                                            lblCurrentWeight.Text = weight;
+                                            lblProductWeight.Text = weight;
+                                            lblAmount.Text = "0.00";
+                                        }
+                                        else
+                                        {
+                                            lblProductWeight.Text = weight;
+                                            // The current weight uses "N3", which inserts group separators
+                                            // for 1000 and above. The product weight keeps the raw text
+                                            // from the scale.
+                                            lblCurrentWeight.Text = Convert.ToDecimal(weight).ToString("N3");
+                                            if (bPrice)
+                                            {
+                                                lblPrice.Text = price.ToString("F2");
+                                                // Same rule as the polled path: round half to even to one
+                                                // decimal, then show two decimals, so 8.00 × 0.512 = 4.096
+                                                // gives "4.10".
+                                                lblAmount.Text = Math.Round((price * Convert.ToDecimal(weight)), 1).ToString("F2");
+                                            }
+                                            else
+                                            {
+                                                lblPrice.Text = "0.00";
+                                                lblAmount.Text = "0.00";
+                                            }
+                                        }
+
+                                        //皮重
+                                        lblTaraW.Text = Convert.ToDouble(tare).ToString("F3");
+
+                                        if (pModel != null)
+                                        {
+                                            lblProductName.Text = pModel.CONSTANT_TEXT;
+                                        }
                                     }
                                 }
-
-                                //皮重
-                                lblTaraW.Text = Convert.ToDouble(tare).ToString("F3");
-
-                                if (pModel != null)
+                                catch (Exception ex)
                                 {
-                                    lblProductName.Text = pModel.CONSTANT_TEXT;
+                                    logger.Error("ProductConvert jyWeight:" + ex.Message + "获取导致当前异常的示例：" + ex.InnerException);
                                 }
-                            }
+                            });
 
                         }
                         catch (Exception ex)

@@ -31,6 +31,7 @@ namespace QueryFlow {
             // Modal: this call blocks until the query menu closes, and the main form is left
             // visible.
             form.ShowDialog();
+            form.Dispose();
         }
 
         public bool ConvertShow(BaseMainForm bmf)

@@ -1,8 +1,9 @@
 // Stand-in for PosCommons' scale helpers. PosScaleHelper sends tare, clear and zero to the
 // pos_ad_dll device stand-in. JYScaleHelper talks to the JY serial scale: Mono's SerialPort can't
 // open a pty, so it reads the scale's lines from the port path in pos.ini ([Config] ScalePort) as
-// a plain file, hands each to SerialDataReceivedEventHandler on the UI thread, and writes its
-// commands back to that path.
+// a plain file, hands each to SerialDataReceivedEventHandler on its reader thread, as a serial
+// port raises DataReceived, and writes its commands back to that path. As a serial port, the
+// port is refused to a second helper until the first closes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,7 +46,6 @@ namespace PosCommons
     {
         /// <summary>Each port that has a reader, with the helper open on it now (null while none is).</summary>
         private static readonly Dictionary<string, JYScaleHelper> openOn = new Dictionary<string, JYScaleHelper>();
-        private SynchronizationContext ui;
         public ScalePort sp;
         public SerialDataReceivedEventHandler SerialDataReceivedEventHandler;
 
@@ -62,9 +62,10 @@ namespace PosCommons
         /// <summary>Hands each line read from the port to this helper's handler, until Close.</summary>
         public void Open()
         {
-            ui = SynchronizationContext.Current;
             lock (openOn)
             {
+                if (openOn.TryGetValue(sp.PortName, out JYScaleHelper helper) && helper != null && helper != this)
+                    throw new UnauthorizedAccessException("Access to the port '" + sp.PortName + "' is denied.");
                 if (!openOn.ContainsKey(sp.PortName)) StartReader(sp.PortName);
                 openOn[sp.PortName] = this;
             }
@@ -110,8 +111,7 @@ namespace PosCommons
         private void Received(string line)
         {
             sp.Received(line);
-            SendOrPostCallback raise = delegate { if (IsOpen) SerialDataReceivedEventHandler?.Invoke(sp, null); };
-            if (ui != null) ui.Post(raise, null); else raise(null);
+            if (IsOpen) SerialDataReceivedEventHandler?.Invoke(sp, null);
         }
 
         /// <summary>After Close, this helper takes no more of the port's lines.</summary>

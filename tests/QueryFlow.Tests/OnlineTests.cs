@@ -60,11 +60,17 @@ namespace QueryFlow.Tests
 
             ScreenTests.ClickRow(form.CheckoutList, 0);
             Assert.Equal(new[] { "1 O2 微信 扫码支付 20.5 20" }, form.payItems.ConvertAll(p => p.serialNumber + " " + p.orderId + " " + p.description + " " + p.paymentTypeName + " " + p.totalNum + " " + p.payNote));
+
+            // A method whose payments are gone since the load empties the details, not the summary.
+            Exec("DELETE FROM ORDER_PAYMENT WHERE PAYMENT_METHOD_TYPE_ID = 'WX'");
+            ScreenTests.ClickRow(form.CheckoutList, 0);
+            Assert.Null(form.paymentOrderDetails.DataSource);
+            Assert.Single((List<CheckoutItem>)form.CheckoutList.DataSource);
             form.Close();
         }
 
         [Fact]
-        public void OnlinePaymentRefreshWithTheStartAfterTheEndWarnsAndQueriesNothing()
+        public void OnlinePaymentRefreshWarnsOfTheStartAfterTheEndAndClearsTheSumsOfAnEmptyRange()
         {
             OnLineOtherQueriesWin form = OpenPaymentQuery();
             Exec("INSERT INTO ORDER_PAYMENT VALUES ('O1','CASH','现金支付',100,100)");
@@ -73,6 +79,12 @@ namespace QueryFlow.Tests
             WhileModal<NewMessageDialog>(() => Click(Field<SoundButton>(form, "Refresh")), dialog => message = dialog.message.Text);
             Assert.Equal("日期选择错误！", message);
             Assert.Equal("55.50 55.00 3.00", Sums(form));
+
+            Exec("DELETE FROM ORDER_PAYMENT");
+            Field<DateTimePicker>(form, "dateTimePicker2").Value = DateTime.Today;
+            Click(Field<SoundButton>(form, "Refresh"));
+            Assert.Null(form.CheckoutList.DataSource);
+            Assert.Equal("  ", Sums(form));
             form.Close();
         }
 

@@ -89,6 +89,8 @@ namespace QueryFlow.Tests
             Process socat = Process.Start("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + scale);
             Assert.True(Until(() => File.Exists(port) && File.Exists(scale)));
             WriteIni("JY", port);
+            // The port raises its lines on its own thread; this makes a label set from there fail.
+            Control.CheckForIllegalCrossThreadCalls = true;
             void Weigh(string line)
             {
                 using (FileStream stream = new FileStream(scale, FileMode.Open, FileAccess.Write)) stream.Write(Encoding.ASCII.GetBytes(line + "\r\n"), 0, line.Length + 2);
@@ -126,10 +128,17 @@ namespace QueryFlow.Tests
                 Press("btn_1");
                 Weigh("ST,  3.000,  0.000");
                 Assert.True(Until(() => Text("lblProductWeight") == "3.000"));
+                // Closed other than by 关闭, the screen still lets the port go for the next one.
+                form.Close();
+                Open();
+                Press("btn_1");
+                Weigh("ST,  4.000,  0.000");
+                Assert.True(Until(() => Text("lblProductWeight") == "4.000"));
                 Close();
             }
             finally
             {
+                Control.CheckForIllegalCrossThreadCalls = false;
                 socat.Kill();
                 WriteIni("", "scale.port");
             }
