@@ -48,7 +48,7 @@ namespace QueryFlow
             Text = title;
             Title.SetBounds(0, 0, 600, 50);
             Title.Text = title;
-            Title.BackColor = Color.FromArgb(0x60, 0x5d, 0xea);
+            Title.BackColor = Color.FromArgb(96, 93, 234);
             Title.ForeColor = SystemColors.ButtonFace;
             Title.Font = new Font("微软雅黑", 16f, FontStyle.Bold);
             Title.TextAlign = ContentAlignment.MiddleLeft;
@@ -68,7 +68,7 @@ namespace QueryFlow
         {
             button.Text = text;
             button.Bounds = bounds;
-            button.Appearance.BackColor = Color.FromArgb(0x68, 0x83, 0xf4);
+            button.Appearance.BackColor = Color.FromArgb(104, 131, 244);
             button.Appearance.ForeColor = Color.White;
             button.Appearance.Font = new Font("微软雅黑", 15f, FontStyle.Bold);
             return button;
