@@ -1089,15 +1089,15 @@ namespace QueryFlow
                     // always the whole days.
                     String start = dateTimePicker1.Value.ToString("yyyy-MM-dd");
                     String end = dateTimePicker2.Value.ToString("yyyy-MM-dd");
-                    decimal tatolAmount = 0;
-                    decimal tolmoney = 0;
+                    decimal totalAmount = 0;
+                    decimal totalIncome = 0;
                     foreach (CheckoutItem item in tempData)
                     {
                         // Both totals are summed from the bound rows. For example, rows with
-                        // totalMoney 30.00 and 20.50 give tatolAmount 50.50, and payNote is summed
+                        // totalMoney 30.00 and 20.50 give totalAmount 50.50, and payNote is summed
                         // the same way after conversion to decimal, an empty one as 0.
-                        tatolAmount += Convert.ToDecimal(item.totalMoney);
-                        tolmoney += String.IsNullOrEmpty(item.payNote) ? 0 : Convert.ToDecimal(item.payNote);
+                        totalAmount += Convert.ToDecimal(item.totalMoney);
+                        totalIncome += String.IsNullOrEmpty(item.payNote) ? 0 : Convert.ToDecimal(item.payNote);
                     }
                     // An unset paper type falls back to "1". Types "1" and "3" both print through
                     // OnLinePaymentPrint.
@@ -1111,11 +1111,11 @@ namespace QueryFlow
                     {
                         if (tempPrintName.Contains("58mm Series Printer"))
                         {
-                            PrintTicket.OnLinePaymentPrint(storeName, partyId, tempData, tatolAmount.ToString(), tolmoney.ToString(), start, end);
+                            PrintTicket.OnLinePaymentPrint(storeName, partyId, tempData, totalAmount.ToString(), totalIncome.ToString(), start, end);
                         }
                         else
                         {
-                            var str = PrintTicket.OnLinePaymentPrintTemp(storeName, partyId, tempData, tatolAmount.ToString(), tolmoney.ToString(), start, end);
+                            var str = PrintTicket.OnLinePaymentPrintTemp(storeName, partyId, tempData, totalAmount.ToString(), totalIncome.ToString(), start, end);
                             // An empty template string means nothing is sent to the template DLL.
                             if (!string.IsNullOrEmpty(str))
                             {
@@ -1126,11 +1126,11 @@ namespace QueryFlow
                     }
                     else if (printType.Equals("1"))
                     {
-                        PrintTicket.OnLinePaymentPrint(storeName, partyId, tempData, tatolAmount.ToString(), tolmoney.ToString(), start, end);
+                        PrintTicket.OnLinePaymentPrint(storeName, partyId, tempData, totalAmount.ToString(), totalIncome.ToString(), start, end);
                     }
                     else if (printType.Equals("3"))
                     {
-                        PrintTicket.OnLinePaymentPrint(storeName, partyId, tempData, tatolAmount.ToString(), tolmoney.ToString(), start, end);
+                        PrintTicket.OnLinePaymentPrint(storeName, partyId, tempData, totalAmount.ToString(), totalIncome.ToString(), start, end);
                     }
                 }
                 else

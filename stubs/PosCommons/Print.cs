@@ -11,13 +11,13 @@ namespace PosCommons.Print
     public class PrintTicket
     {
         /// <summary>Prints the payment summary receipt.</summary>
-        public static void OnLinePaymentPrint(string storeName, string partyId, List<CheckoutItem> items, string totalAmount, string totalMoney, string start, string end)
+        public static void OnLinePaymentPrint(string storeName, string partyId, List<CheckoutItem> items, string totalAmount, string totalIncome, string start, string end)
         {
-            Print(OnLinePaymentPrintTemp(storeName, partyId, items, totalAmount, totalMoney, start, end));
+            Print(OnLinePaymentPrintTemp(storeName, partyId, items, totalAmount, totalIncome, start, end));
         }
 
         /// <summary>The payment summary receipt as text, for the template print plug-in.</summary>
-        public static string OnLinePaymentPrintTemp(string storeName, string partyId, List<CheckoutItem> items, string totalAmount, string totalMoney, string start, string end)
+        public static string OnLinePaymentPrintTemp(string storeName, string partyId, List<CheckoutItem> items, string totalAmount, string totalIncome, string start, string end)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine(storeName);
@@ -30,7 +30,7 @@ namespace PosCommons.Print
                 sb.AppendLine(item.paymentMethod + "  " + item.numberOfCopies + "  " + item.totalMoney.ToString("0.00") + "  " + item.payNote);
             sb.AppendLine("--------------------------------");
             sb.AppendLine("付款合计：" + totalAmount);
-            sb.AppendLine("营业收入合计：" + totalMoney);
+            sb.AppendLine("营业收入合计：" + totalIncome);
             sb.AppendLine("打印时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             return sb.ToString();
         }
