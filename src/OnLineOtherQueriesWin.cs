@@ -137,7 +137,7 @@ namespace QueryFlow
                 // Single quotes in the store id are doubled so that the value stays inside the SQL
                 // string literal.
                 string sql = "SELECT PMT.PAYMENT_METHOD_TYPE_ID,PMT.DESCRIPTION FROM PAYMENT_METHOD_TYPE PMT,PRODUCT_STORE_PAYMENT_SETTING PSPS WHERE PSPS.PRODUCT_STORE_ID = '" + (storeId ?? "").Replace("'", "''") + "'  AND  PMT.PAYMENT_METHOD_TYPE_ID = PSPS.PAYMENT_METHOD_TYPE_ID";
-                list = this.dataBase.getModelList<PosCommons.Model.CheckoutModel.PaymentTerm>(sql);
+                list = this.dataBase.getModelList<PaymentTerm>(sql);
                 return list;
             }
             catch (Exception exception)
@@ -231,9 +231,8 @@ namespace QueryFlow
                     // queryPaymentData appends to payItems, so the list is emptied first to keep
                     // details from two methods from mixing.
                     this.payItems.Clear();
-                    var row = 0;
                     //获取当前选中行索引
-                    row = this.gridView4.FocusedRowHandle;
+                    var row = this.gridView4.FocusedRowHandle;
                     // FocusedRowHandle is used directly as a list index. This holds only while
                     // sorting and grouping stay off (AllowSort is false), so that grid rows keep
                     // the list order.
@@ -1063,8 +1062,8 @@ namespace QueryFlow
         {
             // The scale is relative to the size captured in x and y. For a form designed at
             // 800x600 and maximized to 1600x900, newx is 2.0 and newy is 1.5.
-            float newx = ((float)this.Width) / this.x;
-            float newy = ((float)this.Height) / this.y;
+            float newx = this.Width / this.x;
+            float newy = this.Height / this.y;
             this.setControls(newx, newy, this);
         }
 

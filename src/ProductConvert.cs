@@ -335,7 +335,6 @@ namespace QueryFlow
             int weightKind;
 
             byte[] weight = new byte[32];
-            string strWeight = "";
             try
             {
                 // The call fills the 32-byte buffer. Only the return codes -2, -1 and 240 change

@@ -19,7 +19,7 @@ namespace QueryFlow {
         /// 显示查询菜单
         /// </summary>
         /// <param name="frm">父窗口</param>
-        public void showQueryMenu(PosCommons.Moudule.BaseMainForm frm) {
+        public void showQueryMenu(BaseMainForm frm) {
             QueryMenuWin form = new QueryMenuWin(frm);
 
             form.TopLevel = true;

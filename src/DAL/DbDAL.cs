@@ -46,7 +46,6 @@ namespace QueryFlow.DAL
                     param =new SqlParameter[]{
                         new SqlParameter("@STORE_ID", "DEFAULT") 
                     };
-                    list = null;
                     list = data.GetDataSql<DllConstantModel>(sql.ToString(), param);
                     // Count is never negative, so an empty DEFAULT result stays an empty list
                     // rather than null.
